@@ -26,6 +26,10 @@ public class ShopController : MonoBehaviour  {
 	void Awake () {
 		Instance = this;
 		
+		if(clearPrefsOnStart){
+			PlayerPrefs.DeleteAll();
+		}
+		
 		// The balance is kept under "shopcurrency" and reads 0 on a device with nothing saved.
 		currency = PlayerPrefs.GetInt("shopcurrency",0);
 		
