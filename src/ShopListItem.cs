@@ -28,7 +28,7 @@ public class ShopListItem : MonoBehaviour  {
 		if(lockOnStart && !available){
 			Lock();
 		}
-		else if (!lockOnStart) {
+		else {
 			Unlock();	
 		}
 	}

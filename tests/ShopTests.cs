@@ -150,6 +150,14 @@ public class ShopListItemTests : SceneTest {
 		Assert.False(listItem.available);
 		Assert.True(shop.lockUI.activeSelf);
 
+		PlayerPrefs.SetInt("shoplistitem_6", 1);
+		ShopListItem unlocked = Scene.Load<ShopListItem>(list => {
+			list.itemIndex = 6;
+			list.lockOnStart = true;
+		});
+		Assert.True(unlocked.available);
+		Assert.False(shop.lockUI.activeSelf);
+
 		listItem.gameObject.SetActive(false);
 		Assert.False(shop.lockUI.activeSelf);
 		PlayerPrefs.SetInt("shoplistitem_5", 1);
